@@ -62,7 +62,8 @@ public class MenuPanelScript : MonoBehaviour
 
     /// <summary>
     /// The first run only creates the keys with a count of 0. Later loads add 1 while "soruldu" is
-    /// 0. For example, the 15th counted load shows the prompt if a network is reachable.
+    /// 0. For example, the 15th counted load shows the prompt if a network is reachable. Once the
+    /// prompt is answered, "soruldu" stays and the keys are not created again.
     /// </summary>
     void Degerlendirme()
     {
@@ -80,7 +81,7 @@ public class MenuPanelScript : MonoBehaviour
             }
            
         }
-        else
+        else if (PlayerPrefs.HasKey("soruldu") == false)
         {
             PlayerPrefs.SetInt("ilksorma", 0);
             PlayerPrefs.SetInt("soruldu", 0);
