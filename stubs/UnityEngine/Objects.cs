@@ -209,7 +209,11 @@ namespace UnityEngine
             while (stack.Count > 0)
             {
                 IEnumerator top = stack.Peek();
-                if (!top.MoveNext()) { stack.Pop(); continue; }
+                bool devam;
+                // As in the engine, an exception is logged and ends the coroutine.
+                try { devam = top.MoveNext(); }
+                catch (Exception e) { Debug.Log("Exception: " + e); break; }
+                if (!devam) { stack.Pop(); continue; }
                 object o = top.Current;
                 if (o is IEnumerator nested) { stack.Push(nested); continue; }
                 if (o is WaitForSeconds w) until = Time.time + w.Seconds;
