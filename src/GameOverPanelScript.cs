@@ -132,6 +132,8 @@ public class GameOverPanelScript : MonoBehaviour
             oyunpanel.kartlar[i].GetComponent<ObjeBoyut>().KartTuru = Fonksiyonlar.KartTurler.MasaKarti;
         }
         Rewardistendi = false;
+        // Leaving the board, so its banner is requested again on return.
+        oyunpanel.banneristendi = false;
         MenuPanel.SetActive(true);
         OyunPanel.SetActive(false);
         gameObject.SetActive(false);

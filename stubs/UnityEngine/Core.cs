@@ -38,10 +38,10 @@ namespace UnityEngine
         public static implicit operator Color(Color32 c) => new Color(c.r / 255f, c.g / 255f, c.b / 255f, c.a / 255f);
     }
 
-    public enum TextAnchor { UpperLeft, MiddleCenter }
-    public enum KeyCode { None, Escape }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum TextAnchor { MiddleCenter }
+    public enum KeyCode { Escape }
+    public enum TouchPhase { Began, Moved, Ended }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Mathf
     {
