@@ -21,6 +21,7 @@ public static class SkorSunucu
 
     static readonly string[] Alanlar = { "Max_Puan", "Max_Card", "Max_Game_Puan" };
     static readonly string[] Etiketler = { "MAX_PUAN", "MAX_CARD", "MAX_GAME_PUAN" };
+    static readonly string[] Adlar = { "_SIRA:", "_BIRINCI:", "_USTTEKI:", "_ALTTAKI:" };
     static readonly Dictionary<int, Oyuncu> oyuncular = new Dictionary<int, Oyuncu>();
     static int sonId;
 
@@ -119,10 +120,9 @@ public static class SkorSunucu
                     Yaz(ustler.DefaultIfEmpty(0).Min()),
                     Yaz(altlar.DefaultIfEmpty(0).Max()),
                 };
-                string[] adlar = { "_SIRA:", "_BIRINCI:", "_USTTEKI:", "_ALTTAKI:" };
                 for (int a = 0; a < 4; a++)
                 {
-                    sb.Append(Etiketler[i] + adlar[a] + sonuc[a] + ";");
+                    sb.Append(Etiketler[i] + Adlar[a] + sonuc[a] + ";");
                     degerSirasi.Add(sonuc[a]);
                 }
             }

@@ -15,7 +15,7 @@ namespace UnityEngine
         /// <summary>The first component of type T on an object active in the hierarchy.</summary>
         public static T FindObjectOfType<T>() where T : Object
         {
-            foreach (GameObject g in GameObject.All.ToArray())
+            foreach (GameObject g in GameObject.All)
                 if (g.activeInHierarchy)
                     foreach (Component c in g.Components)
                         if (c is T t) return t;
@@ -81,7 +81,7 @@ namespace UnityEngine
         /// <summary>Active objects only, by name.</summary>
         public static GameObject Find(string name)
         {
-            foreach (GameObject g in All.ToArray())
+            foreach (GameObject g in All)
                 if (g.name == name && g.activeInHierarchy) return g;
             return null;
         }
