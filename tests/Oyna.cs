@@ -75,4 +75,11 @@ static class Oyna
 
     /// <summary>A full board with no two equal neighbours.</summary>
     public static readonly int[] Kilitli = { 1, 2, 3, 4, 5, 6, 7, 8, 1, 2, 3, 4, 5, 6, 7, 8 };
+
+    /// <summary>Locks the board and runs past the next tick, which ends the game.</summary>
+    public static void Kilitle(Sahne s)
+    {
+        Diz(s, Kilitli);
+        Yap(s, "wait 1.1");
+    }
 }
