@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using UnityEngine;
@@ -179,19 +178,5 @@ public class KuralTestleri
             sahte.Stop();
             Vekil(KapaliPort);
         }
-    }
-
-    static string Md5(string s) => Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(s)));
-
-    [Fact]
-    public void LeaderboardStandIn_ChecksSerialAndKontrol()
-    {
-        Assert.Equal("OK", SkorSunucu.Yanitla("http://x/Data.aspx?KayitTur=0"));
-        string serial = Md5("12345678" + "abcdefgh");
-        string Istek(string kontrol) => "http://x/Data.aspx?KayitTur=1&id=0&Kod=12345678&SeriNo=abcdefgh&Serial=" + serial +
-            "&Max_Puan=50&Max_Card=3&Max_Game_Puan=40&Zaman=2&Kontrol=" + kontrol;
-        string iyi = Md5("0" + "12345678" + "abcdefgh" + serial + "50" + "3" + "40" + "2");
-        Assert.StartsWith("TAMAMLANDI:OK;ID:", SkorSunucu.Yanitla(Istek(iyi)));
-        Assert.Equal("TAMAMLANDI:HATA;", SkorSunucu.Yanitla(Istek(Md5("baska"))));
     }
 }

@@ -35,7 +35,12 @@ namespace UnityEngine.UI
         public bool useGraphicAlpha = true;
     }
 
-    public class Slider : Behaviour { public float value; }
+    public class Slider : Behaviour
+    {
+        float deger;
+        /// <summary>Kept within the slider's range, 0 to 1.</summary>
+        public float value { get => deger; set => deger = System.Math.Clamp(value, 0f, 1f); }
+    }
 
     public class Button : Behaviour
     {
