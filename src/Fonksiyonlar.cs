@@ -97,6 +97,17 @@ public static class Fonksiyonlar
                 rt.localPosition = new Vector2(0, -ReftransAl.sizeDelta.x / 2f);
 
                 Obje.transform.Find("Kart_Oyun_Puan_Text").GetComponent<Text>().fontSize = System.Convert.ToInt32((ReftransAl.sizeDelta.y * 70f / 488f));
+
+                rt = Obje.transform.Find("Joker_Zemin_Image").GetComponent<RectTransform>();
+                rt.sizeDelta = new Vector2((ReftransAl.sizeDelta.y * 150f / 488f), (ReftransAl.sizeDelta.y * 150f / 488f));
+                rt.localPosition = new Vector2(ReftransAl.sizeDelta.x / 2f - (ReftransAl.sizeDelta.y * 150f / 488f) / 2f,
+                    -ReftransAl.sizeDelta.y / 2f + (ReftransAl.sizeDelta.y * 150f / 488f) / 2f);
+
+                rt = Obje.transform.Find("Kart_Joker_Miktar_Text").GetComponent<RectTransform>();
+                rt.sizeDelta = new Vector2((ReftransAl.sizeDelta.y * 150f / 488f), (ReftransAl.sizeDelta.y * 150f / 488f));
+                rt.localPosition = new Vector2(ReftransAl.sizeDelta.x / 2f - (ReftransAl.sizeDelta.y * 150f / 488f) / 2f,
+                    -ReftransAl.sizeDelta.y / 2f + (ReftransAl.sizeDelta.y * 150f / 488f) / 2f);
+                Obje.transform.Find("Kart_Joker_Miktar_Text").GetComponent<Text>().fontSize = System.Convert.ToInt32((ReftransAl.sizeDelta.y * 90f / 488f));
             }
             else
             {
@@ -630,7 +641,11 @@ public static class Fonksiyonlar
     public static string WebTextDegerBul(string Veri, string index)
     {
         // The value runs from just after the first occurrence of index up to the next ';', or to
-        // the end of the reply if there is no ';'.
+        // the end of the reply if there is no ';'. A reply without index has no value.
+        if (!Veri.Contains(index))
+        {
+            return string.Empty;
+        }
         string Metin = Veri.Substring(Veri.IndexOf(index) + index.Length);
         if (Metin.Contains(";"))
         {

@@ -73,7 +73,11 @@ public class OyunPanelScript : MonoBehaviour
             Oyun.SaveGame();
             MenuPanel.SetActive(true);
             ad.HideBanner();
+            // Leaving during the loading sequence stops it; a visit that finds the board not
+            // loaded runs it again.
+            LoadingPanel.SetActive(false);
             this.gameObject.SetActive(false);
+            return;
         }
         if (IlkDatalarYuklendi)
         {
@@ -86,6 +90,10 @@ public class OyunPanelScript : MonoBehaviour
             OyunTurKontrol(); Haklar();
             BaslangicKartaBagliDegiskenler();
             ZamanAkisi();
+        }
+        else if (!LoadingPanel.activeSelf)
+        {
+            StartCoroutine(SayfaYukle());
         }
     }
     /// <summary>

@@ -37,8 +37,13 @@ public class RankingPanelScript : MonoBehaviour
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             Oyun.SaveGame();
+            // As the Back button does, so the next visit loads the web values again. A loading
+            // sequence cut short here leaves no loading panel over the menu.
+            AnaMenuButon();
+            LoadingPanel.SetActive(false);
             MenuPanel.SetActive(true);
             this.gameObject.SetActive(false);
+            return;
         }
 
         if (IlkDatalarYuklendi)

@@ -34,7 +34,7 @@ public class SettingsPanelScript : MonoBehaviour
     void Start()
     {
         // Start runs once per component lifetime. When the panel is hidden and shown again, the
-        // flag stays true and the loading sequence does not run again.
+        // flag stays true and the loading sequence does not run again, unless Escape cut it short.
         anaogeleryuklendi = false;
         StartCoroutine(SayfaYukle());
     }
@@ -73,12 +73,16 @@ public class SettingsPanelScript : MonoBehaviour
     void Update()
     {
         // Escape returns to the menu. The ad-request flag is cleared first, so reopening the panel
-        // triggers a new request. Deactivating this object stops Update and any running coroutine.
+        // triggers a new request. Deactivating this object stops any running coroutine, so leaving
+        // during the loading sequence hides the loading panel, and a visit that finds the screen
+        // not loaded runs the sequence again.
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             MenuPanel.SetActive(true);
             Rewardistendi = false;
+            LoadingPanel.SetActive(false);
             this.gameObject.SetActive(false);
+            return;
         }
 
         // This runs before the loaded check, so the ad request goes out even during the loading
@@ -101,6 +105,10 @@ public class SettingsPanelScript : MonoBehaviour
             FarkliKart();
 
             FarkliKartBanner();
+        }
+        else if (!LoadingPanel.activeSelf)
+        {
+            StartCoroutine(SayfaYukle());
         }
     }
 
@@ -144,6 +152,9 @@ public class SettingsPanelScript : MonoBehaviour
         double y1 = 80;
         double x2 = 0;
         double y2 = -341;
+        // Slots past the last card of the deck stay empty, as FarkliKart leaves them.
+        int kart_3 = Oyun.kayit.Baslangic_Kart + 3 <= Oyun.kayit.Toplam_KartSayi ? Oyun.kayit.Baslangic_Kart + 3 : 0;
+        int kart_4 = Oyun.kayit.Baslangic_Kart + 4 <= Oyun.kayit.Toplam_KartSayi ? Oyun.kayit.Baslangic_Kart + 4 : 0;
 
         if (Oyun.kayit.Farkli_Kart == 0)
         {
@@ -155,7 +166,7 @@ public class SettingsPanelScript : MonoBehaviour
         }
         else if (Oyun.kayit.Farkli_Kart >= 1 && Oyun.kayit.Farkli_Kart < 6)
         {
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 3;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_3;
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
 
             x1 = 960 + 15;
@@ -166,7 +177,7 @@ public class SettingsPanelScript : MonoBehaviour
         else if (Oyun.kayit.Farkli_Kart == 6)
         {
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_-2").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 3;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_3;
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
 
             x1 = 960;
@@ -175,8 +186,8 @@ public class SettingsPanelScript : MonoBehaviour
         else if (Oyun.kayit.Farkli_Kart >= 7 && Oyun.kayit.Farkli_Kart < 12)
         {
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_-2").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 3;
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 4;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_3;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_4;
 
             x1 = 960 + 15;
             // Second half of the bar starts again from 0. For example, Farkli_Kart 9 gives (9 - 6)
@@ -187,8 +198,8 @@ public class SettingsPanelScript : MonoBehaviour
         {
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_-2").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_-1").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = 0;
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 3;
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = Oyun.kayit.Baslangic_Kart + 4;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_3").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_3;
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FK_Kart_4").GetComponent<Image>().GetComponent<ObjeBoyut>().KartDegerId = kart_4;
 
             x1 = 960;
             x2 = 195;

@@ -116,7 +116,7 @@ public class WebKontrol : MonoBehaviour
                         Fonksiyonlar.WebTextDegerBul(www.text, "TOPLAM_OYUNCU:");
                     string Sifre_ = Encrypt.Sifreli(Sifre);
 
-                    if (Fonksiyonlar.WebTextDegerBul(www.text, "SIFRE:").Substring(0, Sifre_.Length) == Sifre_)
+                    if (Fonksiyonlar.WebTextDegerBul(www.text, "SIFRE:").StartsWith(Sifre_, StringComparison.Ordinal))
                     {
                         Oyun.kayit.User_Id = Id_;
                         Oyun.kayit.Kod = Kod_;

@@ -79,16 +79,16 @@ public class YardimMenuScript : MonoBehaviour
     /// <summary>
     /// Single-finger horizontal swipe between the two pages. While the finger moves, both panels
     /// follow it with a fixed 1395-unit spacing. On release they snap to one of the two rest
-    /// layouts: panel 1 at 0 and panel 2 at 1395, or panel 1 at -1395 and panel 2 at 0. Touches
-    /// with two or more fingers are ignored entirely, including their release.
+    /// layouts: panel 1 at 0 and panel 2 at 1395, or panel 1 at -1395 and panel 2 at 0. Only the
+    /// first finger is followed; a cancelled touch is released like a lifted one.
     /// </summary>
     void Surukleme()
     {
-        // With more than one finger down nothing is updated. If the second finger lifts, the
-        // remaining touch continues with the old fp.
-        if (Input.touchCount == 1)
+        // With more than one finger down the first one drives the panels, and its release snaps
+        // them.
+        if (Input.touchCount >= 1)
         {
-            // user is touching the screen with a single touch.
+            // user is touching the screen.
             ObjeBoyut _panel_1 = transform.Find("YP_Panel_1").GetComponent<ObjeBoyut>();
             // Looked up by name on every touch frame. Both children must exist and carry
             // ObjeBoyut, or this throws.
@@ -125,7 +125,7 @@ public class YardimMenuScript : MonoBehaviour
 
                 }
             }
-            else if (touch.phase == TouchPhase.Ended)
+            else if (touch.phase == TouchPhase.Ended || touch.phase == TouchPhase.Canceled)
             {
                 lp = touch.position;
                 // Only travel beyond dragDistance changes the page. Shorter releases fall through
@@ -1006,10 +1006,9 @@ public class YardimMenuScript : MonoBehaviour
                     Ky_kart_5.Pozisyon_y = Ky_kart_5.Pozisyon_y - parmak_x_y_hareketlilik;
                 }
 
-                // Both conditions are checked after the moves. Since y only decreases toward -160,
-                // the second test already holds on the first frame, so this completion depends on
-                // x alone.
-                if (Ky_parmak.Pozisyon_x <= -246 && Ky_parmak.Pozisyon_y >= -160)
+                // Both conditions are checked after the moves, so the step ends when both axes
+                // have arrived.
+                if (Ky_parmak.Pozisyon_x <= -246 && Ky_parmak.Pozisyon_y <= -160)
                 {
                     Ky_parmak.Pozisyon_x = -246;
                     Ky_kart_5.Pozisyon_x = -280;
@@ -1241,7 +1240,7 @@ public class YardimMenuScript : MonoBehaviour
                     Ky_kart_5.Pozisyon_y = Ky_kart_5.Pozisyon_y - parmak_x_y_hareketlilik;
                 }
 
-                if (Ky_parmak.Pozisyon_x <= -246 && Ky_parmak.Pozisyon_y >= -160)
+                if (Ky_parmak.Pozisyon_x <= -246 && Ky_parmak.Pozisyon_y <= -160)
                 {
                     Ky_parmak.Pozisyon_x = -246;
                     Ky_kart_5.Pozisyon_x = -280;

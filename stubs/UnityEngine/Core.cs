@@ -40,7 +40,7 @@ namespace UnityEngine
 
     public enum TextAnchor { MiddleCenter }
     public enum KeyCode { Escape }
-    public enum TouchPhase { Began, Moved, Ended }
+    public enum TouchPhase { Began, Moved, Ended, Canceled }
     public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Mathf
