@@ -642,11 +642,12 @@ public static class Fonksiyonlar
     {
         // The value runs from just after the first occurrence of index up to the next ';', or to
         // the end of the reply if there is no ';'. A reply without index has no value.
-        if (!Veri.Contains(index))
+        int yer = Veri.IndexOf(index);
+        if (yer < 0)
         {
             return string.Empty;
         }
-        string Metin = Veri.Substring(Veri.IndexOf(index) + index.Length);
+        string Metin = Veri.Substring(yer + index.Length);
         if (Metin.Contains(";"))
         {
             Metin = Metin.Remove(Metin.IndexOf(";"));
