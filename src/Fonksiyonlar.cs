@@ -390,7 +390,7 @@ public static class Fonksiyonlar
     /// horizontal, vertical and diagonal neighbours, and the edge cases leave out wrapped columns.
     /// Any other id returns an empty list.
     /// </summary>
-    public static List<int> AydınlanacakRenkler(int id)
+    public static List<int> KomsuSlotlar(int id)
     {
         List<int> Liste = new List<int>();
         if (id == 0)

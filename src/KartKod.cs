@@ -29,14 +29,14 @@ public class KartKod : MonoBehaviour, IBeginDragHandler,
     }
 
     /// <summary>
-    /// Fonksiyonlar.AydınlanacakRenkler gives kartslot indexes, so each entry must be in the range
+    /// Fonksiyonlar.KomsuSlotlar gives kartslot indexes, so each entry must be in the range
     /// 0 to 15.
     /// </summary>
     void CevreCerceveAydinlat(int id)
     {
-        for (int i = 0; i < Fonksiyonlar.AydınlanacakRenkler(id).Count;i++)
+        for (int i = 0; i < Fonksiyonlar.KomsuSlotlar(id).Count;i++)
         {
-            oyunpanel.kartslot[Fonksiyonlar.AydınlanacakRenkler(id)[i]].GetComponent<Outline>().enabled = true;
+            oyunpanel.kartslot[Fonksiyonlar.KomsuSlotlar(id)[i]].GetComponent<Outline>().enabled = true;
         }
     }
 

@@ -103,9 +103,9 @@ public class OyunPanelScript : MonoBehaviour
     /// </summary>
     void LevelSliderAyar()
     {
-        double aa = (Convert.ToDouble(Oyun.kayit.Toplam_Puan) - Convert.ToDouble(Oyun.kayit.Harcanan_Puan));
-        double bb = Convert.ToDouble(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart + 1).BaslangicPuan);
-        LevelSlider.value = Convert.ToSingle(aa / bb);
+        double kalanpuan = (Convert.ToDouble(Oyun.kayit.Toplam_Puan) - Convert.ToDouble(Oyun.kayit.Harcanan_Puan));
+        double gerekenpuan = Convert.ToDouble(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart + 1).BaslangicPuan);
+        LevelSlider.value = Convert.ToSingle(kalanpuan / gerekenpuan);
 		LevelSliderRenk.color = Fonksiyonlar.Renk(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart).Renk, 255);
     }
     /// <summary>
@@ -200,7 +200,7 @@ public class OyunPanelScript : MonoBehaviour
             if (gecenzaman >= 1f)
             {
                 KartAc();
-                OyunPuanHEsapla();
+                OyunPuanHesapla();
                 LevelAtlama();
                 gecenzaman = 0;
                 starttime = Time.time;
@@ -226,7 +226,7 @@ public class OyunPanelScript : MonoBehaviour
 
     /// <summary>
     /// Returns false while any slot is empty (0) or holds 1000. After that, it returns false if any
-    /// slot matches a neighbour listed by AydınlanacakRenkler. Only a full board with no equal pair
+    /// slot matches a neighbour listed by KomsuSlotlar. Only a full board with no equal pair
     /// ends the game.
     /// </summary>
     bool OyunBitti()
@@ -240,9 +240,9 @@ public class OyunPanelScript : MonoBehaviour
         }
         for (int i = 0; i < 16; i++)
         {
-            for (int b = 0; b < Fonksiyonlar.AydınlanacakRenkler(i).Count; b++)
+            for (int b = 0; b < Fonksiyonlar.KomsuSlotlar(i).Count; b++)
             {
-                if (Oyun.kayit.Slotlar[i] == Oyun.kayit.Slotlar[Fonksiyonlar.AydınlanacakRenkler(i)[b]])
+                if (Oyun.kayit.Slotlar[i] == Oyun.kayit.Slotlar[Fonksiyonlar.KomsuSlotlar(i)[b]])
                 {
                     return false;
                 }
@@ -274,7 +274,7 @@ public class OyunPanelScript : MonoBehaviour
     /// and then 0 on later ticks. The same amount is added to both the current-game score and the
     /// total score.
     /// </summary>
-    void OyunPuanHEsapla()
+    void OyunPuanHesapla()
     {
         for (int i = 0; i < Oyun.kayit.Slotlar.Count; i++)
         {

@@ -143,16 +143,16 @@ public class SlotScript : MonoBehaviour, IDropHandler
     {
         if (gelen != bekleyen)
         {
-            bool ayni = false;
-            List<int> renkler = Fonksiyonlar.AydınlanacakRenkler(gelen);
-            for (int c = 0; c < renkler.Count; c++)
+            bool komsu = false;
+            List<int> komsular = Fonksiyonlar.KomsuSlotlar(gelen);
+            for (int c = 0; c < komsular.Count; c++)
             {
-                if (bekleyen == renkler[c])
+                if (bekleyen == komsular[c])
                 {
-                    ayni = true;
+                    komsu = true;
                 }
             }
-            return ayni;
+            return komsu;
         }
         else
         {

@@ -35,9 +35,9 @@ public class KuralTestleri
         for (int i = 0; i < 16; i++)
         {
             IEnumerable<int> beklenen = Enumerable.Range(0, 16).Where(j => j != i && Math.Abs(j / 4 - i / 4) <= 1 && Math.Abs(j % 4 - i % 4) <= 1);
-            Assert.Equal(beklenen, Fonksiyonlar.AydınlanacakRenkler(i).OrderBy(x => x));
+            Assert.Equal(beklenen, Fonksiyonlar.KomsuSlotlar(i).OrderBy(x => x));
         }
-        Assert.Empty(Fonksiyonlar.AydınlanacakRenkler(16));
+        Assert.Empty(Fonksiyonlar.KomsuSlotlar(16));
     }
 
     [Fact]
