@@ -317,8 +317,8 @@ public static class Fonksiyonlar
             // Slots form a 4-column grid in 1395-unit design space. Columns 0 to 3 give x = -516,
             // -172, 172, 516, and Slot_Id / 4 is integer division, so rows 0 to 3 give y = 771,
             // 257, -257, -771.
-            int x = -516 + (((Slot_Id) % 4) * ((Slot_Id) % 4 < 3 ? 344 : 344));
-            int y = System.Convert.ToInt16((771f - System.Math.Floor(System.Convert.ToDouble(Slot_Id / 4)) * (771 - 257)));
+            int x = -516 + Slot_Id % 4 * 344;
+            int y = 771 - Slot_Id / 4 * (771 - 257);
 
             // A slot is 328 by 488 design units. The card view children below use 488 as their
             // reference height, so their proportions match a card that fills one slot.
@@ -373,8 +373,7 @@ public static class Fonksiyonlar
                 // The language-dependent font applies only when the language entry is something
                 // other than "diğer diller". For that one, the method returns early and the text
                 // keeps its current font.
-                string test = ObjDilAyar.TextDegerBul("Dil_Id: ");
-                if (test == "diğer diller")
+                if (ObjDilAyar.TextDegerBul("Dil_Id: ") == "diğer diller")
                 {
                     return;
                 }
@@ -486,8 +485,7 @@ public static class Fonksiyonlar
 
 
 
-        Color32 c = new Color32(R, G, B, alfa);
-        return c;
+        return new Color32(R, G, B, alfa);
     }
 
     /// <summary>

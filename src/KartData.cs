@@ -30,10 +30,10 @@ public class KartData : MonoBehaviour
         bool _Hata = false;
         for (int i = 0; i < KartDatabase.Count; i++)
         {
-            if (KartDatabase[i].Kod != Encrypt.Sifreli(System.Convert.ToString(KartDatabase[i].ID) + System.Convert.ToString(KartDatabase[i].Puan)
-                                    + System.Convert.ToString(KartDatabase[i].BaslangicPuan) + System.Convert.ToString(KartDatabase[i].FarkliKagitKapamaPuan)
-                                    + System.Convert.ToString(KartDatabase[i].JokerAcilmaPuan) + System.Convert.ToString(KartDatabase[i].SayisalDeger)
-                                    + System.Convert.ToString(KartDatabase[i].Renk) + System.Convert.ToString(KartDatabase[i].OdulPuan)
+            if (KartDatabase[i].Kod != Encrypt.Sifreli(System.Convert.ToString(KartDatabase[i].ID) + KartDatabase[i].Puan
+                                    + KartDatabase[i].BaslangicPuan + KartDatabase[i].FarkliKagitKapamaPuan
+                                    + KartDatabase[i].JokerAcilmaPuan + KartDatabase[i].SayisalDeger
+                                    + KartDatabase[i].Renk + KartDatabase[i].OdulPuan
                                     ))
             {
                 _Hata = true;

@@ -152,9 +152,9 @@ public class OyunKayit : MonoBehaviour
     {
         // Kontrol must be recomputed before serialising, otherwise the next load resets the save.
         kayit.Kontrol = KeyString();
-        string ToJson = JsonUtility.ToJson(kayit);
+        string json = JsonUtility.ToJson(kayit);
         string filePath = Application.persistentDataPath + "/Kayit.json";
-        File.WriteAllText(filePath, ToJson.ToString());
+        File.WriteAllText(filePath, json);
     }
 
     public void NewGame()

@@ -366,7 +366,7 @@ public class OyunPanelScript : MonoBehaviour
 		// The level goes up only if unspent score covers the next card's start score and the
 		// current card is still below Toplam_KartSayi. The cost is recorded in Harcanan_Puan, so
 		// progress starts again from the remainder.
-		if (Convert.ToDouble(Oyun.kayit.Toplam_Puan) - Convert.ToDouble(Oyun.kayit.Harcanan_Puan) >= Convert.ToDouble(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart + 1).BaslangicPuan) && Convert.ToDouble(Oyun.kayit.Baslangic_Kart) < Convert.ToDouble(Oyun.kayit.Toplam_KartSayi))
+		if (Convert.ToDouble(Oyun.kayit.Toplam_Puan) - Convert.ToDouble(Oyun.kayit.Harcanan_Puan) >= Convert.ToDouble(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart + 1).BaslangicPuan) && Oyun.kayit.Baslangic_Kart < Oyun.kayit.Toplam_KartSayi)
         {
             Oyun.kayit.Harcanan_Puan = Convert.ToString(Convert.ToDouble(Oyun.kayit.Harcanan_Puan) + Convert.ToDouble(KartVeri.IDileKartBul(Oyun.kayit.Baslangic_Kart + 1).BaslangicPuan));
             Oyun.kayit.Baslangic_Kart = Oyun.kayit.Baslangic_Kart + 1;

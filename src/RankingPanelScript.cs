@@ -187,7 +187,7 @@ public class RankingPanelScript : MonoBehaviour
             Text MaxCard = gameObject.transform.Find("BaglantiVarPanel").GetComponent<Image>().transform.Find("RP_BV_MaxCardPanel").GetComponent<Image>().transform.
             Find("RP_BV_OyunPuanTxt").GetComponent<Text>();
 
-            MaxCard.GetComponent<ObjeBoyut>().TextIcerik = KartVeri.IDileKartBul(Convert.ToInt32(Oyun.kayit.Gorulen_En_Yuksek_Kart)).SayisalDeger;
+            MaxCard.GetComponent<ObjeBoyut>().TextIcerik = KartVeri.IDileKartBul(Oyun.kayit.Gorulen_En_Yuksek_Kart).SayisalDeger;
 
             Text MaxCard_Ustteki = gameObject.transform.Find("BaglantiVarPanel").GetComponent<Image>().transform.Find("RP_BV_MaxCardPanel").GetComponent<Image>()
             .transform.Find("RP_BV_OyunPuanOncekiText").GetComponent<Text>();

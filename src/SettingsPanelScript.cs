@@ -248,8 +248,8 @@ public class SettingsPanelScript : MonoBehaviour
         }
         else
         {
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliBedelTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", System.Convert.ToDouble(0));
-            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliIhtiyacTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", System.Convert.ToDouble(0));
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliBedelTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", 0);
+            this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliIhtiyacTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", 0);
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliKartButton").GetComponent<Button>().transform.Find("SP_JSB_Image").GetComponent<Image>().sprite = Resources.Load<Sprite>("DigerSprite/buynot");
             this.transform.Find("SP_FarkliKartPanel").GetComponent<Image>().transform.Find("SP_FarkliKartAdButon").GetComponent<Button>().gameObject.SetActive(false);
         }
@@ -370,8 +370,8 @@ public class SettingsPanelScript : MonoBehaviour
         }
         else
         {
-            this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerBedelTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", System.Convert.ToDouble(0));
-            this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerIhtiyacTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", System.Convert.ToDouble(0));
+            this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerBedelTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", 0);
+            this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerIhtiyacTxt").GetComponent<ObjeBoyut>().TextIcerik = string.Format("{0:N0}", 0);
             this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerSansButton").GetComponent<Button>().transform.Find("SP_JSB_Image").GetComponent<Image>().sprite = Resources.Load<Sprite>("DigerSprite/buynot");
             this.transform.Find("SP_JokerCardPanel").GetComponent<Image>().transform.Find("SP_JokerSansAdButon").GetComponent<Button>().gameObject.SetActive(false);
         }

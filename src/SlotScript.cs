@@ -16,7 +16,7 @@ public class SlotScript : MonoBehaviour, IDropHandler
 
     public void OnDrop(PointerEventData eventData)
     {
-        if ((int)eventData.pointerDrag.GetComponent<ObjeBoyut>().KartTuru == 0)   //Foolcard
+        if (eventData.pointerDrag.GetComponent<ObjeBoyut>().KartTuru == Fonksiyonlar.KartTurler.MasaKarti)   //Foolcard
         {
             int gelen = eventData.pointerDrag.GetComponent<ObjeBoyut>().SlotNo;
             int bekleyen = this.GetComponentInChildren<ObjeBoyut>().SlotNo;

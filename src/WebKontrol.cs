@@ -196,8 +196,7 @@ public class WebKontrol : MonoBehaviour
         {
             rng.GetBytes(rastgele);
         }
-        string kod = Convert.ToString(10000000 + (int)(BitConverter.ToUInt32(rastgele, 0) % 89999999u));
-        return kod;
+        return Convert.ToString(10000000 + (int)(BitConverter.ToUInt32(rastgele, 0) % 89999999u));
     }
 
     static string SeriNo()
