@@ -140,8 +140,10 @@ public class YardimMenuScript : MonoBehaviour
                         {  //If the movement was to the right)
                             if (AktifPanel == 1)
                             {
-                                // Snapping to exactly 0 is what lets Panel_1_ParmakHareket resume,
-                                // since it only runs when panel 1's local x is 0.0.
+                                // Already on page 1 with a right swipe: the panels snap back and
+                                // the demo step is left where it was. Snapping to exactly 0 is
+                                // what lets Panel_1_ParmakHareket resume, since it only runs when
+                                // panel 1's local x is 0.0.
                                 _panel_1.Pozisyon_x = 0;
                                 _panel_2.Pozisyon_x = _panel_1.Pozisyon_x + 1395;
                             }
@@ -152,8 +154,6 @@ public class YardimMenuScript : MonoBehaviour
                                 // 59 is the demo's reset step. The next demo frame restores every
                                 // card and text and then restarts the sequence from step 1.
                                 Panel_1_ParmakHareket_Tip = 59;
-                                // Already on page 1 with a right swipe: the panels snap back and
-                                // the demo step is left where it was.
                                 AktifPanel = 1;
                             }
                         }
